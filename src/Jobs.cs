@@ -6,7 +6,6 @@ using System.Text;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using System.Net.Mail;
-using System.Reflection;
 
 namespace CalsaTia
 {
@@ -25,12 +24,12 @@ namespace CalsaTia
             {
                 return "not set";
             }
-            // Read order is NorlaniaAddIn first, then NorlaniaCrmAddIn; the first key that exists
-            // wins.
-            var iKey = baseKey.OpenSubKey(@"Software\NorlaniaAddIn");
+            // Read order is NorlaniaCrmAddIn first, then NorlaniaAddIn, as SetLogLevel writes; the
+            // first key that exists wins.
+            var iKey = baseKey.OpenSubKey(@"Software\NorlaniaCrmAddIn");
             if (iKey == null)
             {
-                iKey = baseKey.OpenSubKey(@"Software\NorlaniaCrmAddIn");
+                iKey = baseKey.OpenSubKey(@"Software\NorlaniaAddIn");
             }
             if (iKey == null)
             {
@@ -127,8 +126,9 @@ namespace CalsaTia
         /// </summary>
         public static void DeleteLogFiles()
         {
-            DeleteDirectory(Application.LocalUserAppDataPath + @"\norlania-software.com\NorlaniaCrmAddIn");
-            DeleteDirectory(Application.LocalUserAppDataPath + @"\norlania-software.com\NorlaniaAddIn");
+            var localAppDataPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            DeleteDirectory(localAppDataPath + @"\norlania-software.com\NorlaniaCrmAddIn");
+            DeleteDirectory(localAppDataPath + @"\norlania-software.com\NorlaniaAddIn");
         }
         
         public static void DeleteDirectory(string dir)
@@ -193,7 +193,7 @@ namespace CalsaTia
             foreach (var f in d.GetFiles())
             {
                 infos = FileVersionInfo.GetVersionInfo(f.FullName);
-                w.WriteLine($"{infos.FileName}\t{f.Length}\t{f.CreationTime}\t{infos.FileVersion}\t{infos.ProductName}\t");
+                w.WriteLine($"{infos.FileName}\t{f.Length}\t{f.CreationTime}\t{infos.FileVersion}\t{infos.ProductName}\t{infos.FileDescription}");
             }
             foreach(var x in d.GetDirectories())
             {
@@ -219,7 +219,7 @@ namespace CalsaTia
 
             var a = new ProcessStartInfo();
             a.WindowStyle = ProcessWindowStyle.Hidden; // hide window
-            a.FileName = sys + @"\certutil.exe";
+            a.FileName = Path.Combine(sys, "certutil.exe");
             // Checks the TrustedPublisher store for the certificate with this fingerprint; the
             // tool's exit code is recorded below.
             a.Arguments = $@"-verifystore ""TrustedPublisher"" ""{fingerprint}""";
@@ -247,8 +247,12 @@ namespace CalsaTia
             p.BeginOutputReadLine();
             p.BeginErrorReadLine();
 
-            // Waits at most 20 seconds so a stuck certutil cannot block the collection.
-            p.WaitForExit(20000);
+            // Waits at most 20 seconds so a stuck certutil cannot block the collection. Once it has
+            // exited, the plain wait lets the async output events finish.
+            if (p.WaitForExit(20000))
+            {
+                p.WaitForExit();
+            }
 
             // Stops the async readers before returning, because the caller disposes the writer
             // afterwards.
@@ -391,39 +395,33 @@ namespace CalsaTia
         /// </summary>
         public static void Save(this MailMessage message, string path)
         {
-            using (var file = File.Open(path, FileMode.Create))
+            // SmtpClient writes the whole message, headers, body and attachments, as one .eml into a
+            // pickup folder instead of sending it; a folder of its own is used and removed after.
+            var pickupDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(pickupDir);
+            try
             {
-                // write flags as explained in
-                // https://stackoverflow.com/questions/3601058/use-outlook-to-open-an-eml-file-for-editing
-                new BinaryWriter(file).Write(Encoding.UTF8.GetBytes("X-Unsent: 1" + Environment.NewLine));
+                using (var client = new SmtpClient())
+                {
+                    client.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
+                    client.PickupDirectoryLocation = pickupDir;
+                    client.Send(message);
+                }
+                using (var file = File.Open(path, FileMode.Create))
+                {
+                    // write flags as explained in
+                    // https://stackoverflow.com/questions/3601058/use-outlook-to-open-an-eml-file-for-editing
+                    new BinaryWriter(file).Write(Encoding.UTF8.GetBytes("X-Unsent: 1" + Environment.NewLine));
 
-                // most of the magic is found by inspecting the MailMessage class with ildasm
-                // and basically copying these bits into these places...
-                var assembly = typeof(SmtpClient).Assembly;
-                // MailWriter, its Stream constructor, MailMessage.Send and MailWriter.Close are
-                // non-public members of System.dll, found by name; if any of them is missing, the
-                // lookup result is null and the call that follows throws.
-                var mailWriterType = assembly.GetType("System.Net.Mail.MailWriter");
-                var mailWriterContructor = mailWriterType.GetConstructor(
-                    BindingFlags.Instance | BindingFlags.NonPublic,
-                    null,
-                    new[] { typeof(Stream) },
-                    null
-                );
-                var mailWriter = mailWriterContructor.Invoke(new object[] { file });
-                var sendMethod = typeof(MailMessage).GetMethod(
-                    "Send",
-                    BindingFlags.Instance | BindingFlags.NonPublic
-                );
-                // The writer is passed along with two flags both set to true, matching the
-                // three-parameter internal Send overload.
-                sendMethod.Invoke(message, BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { mailWriter, true, true }, null);
-                var closeMethod = mailWriter.GetType().GetMethod(
-                    "Close",
-                    BindingFlags.Instance | BindingFlags.NonPublic
-                 );
-                // Close completes the MIME output before the file stream is disposed.
-                closeMethod.Invoke(mailWriter, BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { }, null);
+                    using (var eml = File.OpenRead(Directory.GetFiles(pickupDir).Single()))
+                    {
+                        eml.CopyTo(file);
+                    }
+                }
+            }
+            finally
+            {
+                Directory.Delete(pickupDir, true);
             }
         }
     }
