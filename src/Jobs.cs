@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Microsoft.Win32;
-using System.Windows.Forms;
 using System.Net.Mail;
 
 namespace CalsaTia
