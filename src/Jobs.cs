@@ -233,10 +233,14 @@ namespace CalsaTia
             var p = new Process();
             p.StartInfo = a;
 
-            // stdout and stderr lines are interleaved into the same file in the order they arrive.
+            // stdout and stderr lines are interleaved into the same file in the order they arrive;
+            // the lock keeps their two callbacks from writing at once.
             void DataReceived(object sender, DataReceivedEventArgs e)
             {
-                w.WriteLine(e.Data);
+                lock (w)
+                {
+                    w.WriteLine(e.Data);
+                }
             }
             p.OutputDataReceived += DataReceived;
             p.ErrorDataReceived += DataReceived;
@@ -258,7 +262,11 @@ namespace CalsaTia
             p.CancelOutputRead();
             p.CancelErrorRead();
 
-            if (p.ExitCode == 0)
+            if (!p.HasExited)
+            {
+                w.WriteLine("PROCESS [ERROR] no exit within 20 seconds");
+            }
+            else if (p.ExitCode == 0)
             {
                 w.WriteLine("PROCESS [INFO] exit code " + p.ExitCode);
             }
@@ -379,6 +387,9 @@ namespace CalsaTia
             }
 
             msg.Save(file);
+            // Closes the attached files, so the output folder can be emptied or deleted again. They
+            // are disposed themselves, as Mono's MailMessage.Dispose leaves them open.
+            msg.Attachments.Dispose();
 
             // open it in Outlook
             Process.Start(file);
