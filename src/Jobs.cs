@@ -25,17 +25,17 @@ namespace CalsaTia
             }
             // Read order is NorlaniaCrmAddIn first, then NorlaniaAddIn, as SetLogLevel writes; the
             // first key that exists wins.
-            var iKey = baseKey.OpenSubKey(@"Software\NorlaniaCrmAddIn");
-            if (iKey == null)
+            var addInKey = baseKey.OpenSubKey(@"Software\NorlaniaCrmAddIn");
+            if (addInKey == null)
             {
-                iKey = baseKey.OpenSubKey(@"Software\NorlaniaAddIn");
+                addInKey = baseKey.OpenSubKey(@"Software\NorlaniaAddIn");
             }
-            if (iKey == null)
+            if (addInKey == null)
             {
                 return "not set";
             }
             // A key without a Startup value yields an empty string here, not "not set".
-            var value = $"{iKey.GetValue("Startup")}";
+            var value = $"{addInKey.GetValue("Startup")}";
             return value;
         }
 
@@ -52,16 +52,16 @@ namespace CalsaTia
             {
                 return;
             }
-            var iKey = baseKey.OpenSubKey(@"Software\NorlaniaCrmAddIn", true);
-            if (iKey == null)
+            var addInKey = baseKey.OpenSubKey(@"Software\NorlaniaCrmAddIn", true);
+            if (addInKey == null)
             {
-                iKey = baseKey.OpenSubKey(@"Software\NorlaniaAddIn", true);
+                addInKey = baseKey.OpenSubKey(@"Software\NorlaniaAddIn", true);
             }
-            if (iKey == null)
+            if (addInKey == null)
             {
-                iKey = baseKey.CreateSubKey(@"Software\NorlaniaAddIn");
+                addInKey = baseKey.CreateSubKey(@"Software\NorlaniaAddIn");
             }
-            iKey.SetValue("Startup", value);
+            addInKey.SetValue("Startup", value);
         }
 
         #endregion
