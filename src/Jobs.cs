@@ -35,8 +35,7 @@ namespace CalsaTia
                 return "not set";
             }
             // A key without a Startup value yields an empty string here, not "not set".
-            var value = $"{addInKey.GetValue("Startup")}";
-            return value;
+            return $"{addInKey.GetValue("Startup")}";
         }
 
         /// <summary>
