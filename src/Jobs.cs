@@ -187,11 +187,10 @@ namespace CalsaTia
         /// </summary>
         private static void WriteFileInfosRec(DirectoryInfo d, StreamWriter w)
         {
-            FileVersionInfo infos;
             foreach (var f in d.GetFiles())
             {
-                infos = FileVersionInfo.GetVersionInfo(f.FullName);
-                w.WriteLine($"{infos.FileName}\t{f.Length}\t{f.CreationTime}\t{infos.FileVersion}\t{infos.ProductName}\t{infos.FileDescription}");
+                var info = FileVersionInfo.GetVersionInfo(f.FullName);
+                w.WriteLine($"{info.FileName}\t{f.Length}\t{f.CreationTime}\t{info.FileVersion}\t{info.ProductName}\t{info.FileDescription}");
             }
             foreach(var x in d.GetDirectories())
             {
