@@ -210,26 +210,26 @@ namespace CalsaTia
             }
         }
 
-        private static void WriteCertificateInfo(string fingerprint, StreamWriter w)
+        private static void WriteCertificateInfo(string serialNumber, StreamWriter w)
         {
             var sys = Environment.GetFolderPath(Environment.SpecialFolder.System);
 
-            var a = new ProcessStartInfo();
-            a.WindowStyle = ProcessWindowStyle.Hidden; // hide window
-            a.FileName = Path.Combine(sys, "certutil.exe");
-            // Checks the TrustedPublisher store for the certificate with this fingerprint; the
+            var startInfo = new ProcessStartInfo();
+            startInfo.WindowStyle = ProcessWindowStyle.Hidden; // hide window
+            startInfo.FileName = Path.Combine(sys, "certutil.exe");
+            // Checks the TrustedPublisher store for the certificate with this serial number; the
             // tool's exit code is recorded below.
-            a.Arguments = $@"-verifystore ""TrustedPublisher"" ""{fingerprint}""";
-            a.CreateNoWindow = true;
+            startInfo.Arguments = $@"-verifystore ""TrustedPublisher"" ""{serialNumber}""";
+            startInfo.CreateNoWindow = true;
             // Redirecting stdout and stderr requires UseShellExecute to be false.
-            a.UseShellExecute = false;
-            a.RedirectStandardOutput = true;
-            a.RedirectStandardError = true;
+            startInfo.UseShellExecute = false;
+            startInfo.RedirectStandardOutput = true;
+            startInfo.RedirectStandardError = true;
 
-            w.WriteLine("PROCESS [INFO] " + a.FileName + " " + a.Arguments);
+            w.WriteLine("PROCESS [INFO] " + startInfo.FileName + " " + startInfo.Arguments);
 
             var p = new Process();
-            p.StartInfo = a;
+            p.StartInfo = startInfo;
 
             // stdout and stderr lines are interleaved into the same file in the order they arrive;
             // the lock keeps their two callbacks from writing at once.
