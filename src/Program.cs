@@ -9,7 +9,7 @@ namespace CalsaTia
         /// <summary>
         /// Windows Forms requires a single-threaded apartment for its UI thread.
         /// </summary>
-        [STAThreadAttribute]
+        [STAThread]
         static void Main()
         {
             Application.EnableVisualStyles();
