@@ -96,7 +96,7 @@ namespace CalsaTia
             // still run; this catch only sees failures of creating or emptying the folder.
             try
             {
-                System.IO.Directory.CreateDirectory(outDir);
+                Directory.CreateDirectory(outDir);
                 // The folder is emptied before collecting, so results from an earlier run never
                 // mix with this one; a wrong output folder loses its contents.
                 Jobs.DeleteDirectoryContent(outDir);
